@@ -119,9 +119,7 @@ namespace net_prirerel_azim_wallet
                         ui_monitor(1, "Job RND: " + node_random);
                         ui_monitor(1, "For Block: " + node_block);
                         ui_monitor(1, "Difficulty Count: " + node_diffcount);
-                        // This prints diff_len - 6, not diff_len - 7. For diff_len 8 it shows "( 7
-                        // + 2 )".
-                        ui_monitor(1, "Difficulty Len: " + diff_len + " ( 7 + " + (diff_len - 6) + " )");
+                        ui_monitor(1, "Difficulty Len: " + diff_len + " ( 7 + " + (diff_len - 7) + " )");
                         ui_monitor(1, "Difficulty: " + Program.form_mining_job_diff);
 
                         ui_monitor(2, "miner engine ignites..");
@@ -589,7 +587,7 @@ namespace net_prirerel_azim_wallet
             if (!wallet_qc(txt_sign_wallet_miner.Text))
             {
                 txt_monitor.AppendText("Invalid miner-wallet address! Try again.." + Environment.NewLine);
-                tabControl1.SelectTab("blockchain");
+                tabControl1.SelectTab("sign");
                 txt_sign_wallet_miner.SelectAll();
                 txt_sign_wallet_miner.Focus();
                 return;
@@ -1124,10 +1122,9 @@ namespace net_prirerel_azim_wallet
 
             ui_monitor(2, "[ project selection ]");
 
-            // After the loop, selector_project holds the last name scanned, not necessarily the
-            // one matched. When nothing matches, the url is empty and the request below goes to an
-            // empty address.
-            ui_monitor(1, "project: " + selector_project);
+            // When nothing matches, the url is empty and the request below goes to an empty
+            // address.
+            ui_monitor(1, "project: " + my_project_sample);
             ui_monitor(1, "stem: " + selector_stem);
             ui_monitor(1, "url: " + selector_url);
 
