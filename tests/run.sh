@@ -4,13 +4,15 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/wallet_tests.csproj
-export HUB_PORT="${HUB_PORT:-8821}"
+export HUB_PORT="${HUB_PORT:-8821}" HUB_NEXT_PORT="${HUB_NEXT_PORT:-8822}"
 python3 stubs/hub_stub.py --port "$HUB_PORT" > /dev/null &
 hub=$!
-trap 'kill $hub 2> /dev/null || true' EXIT
+python3 stubs/hub_stub.py --port "$HUB_NEXT_PORT" --version 9.00 > /dev/null &
+hub_next=$!
+trap 'kill $hub $hub_next 2> /dev/null || true' EXIT
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 set +e
-MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Debug/net48/wallet_tests.dll | tee /tmp/wallet_tests.log
+MONO_IOMAP=all timeout 1800 xvfb-run -a mono "$runner" tests/bin/Debug/net48/wallet_tests.dll -verbose | tee /tmp/wallet_tests.log
 status=${PIPESTATUS[0]}
 set -e
 # The plain closing line: N passed, N failed.

@@ -18,7 +18,7 @@ namespace wallet_tests
             the_timer.Interval = 200;
             the_timer.Tick += (sender, e) =>
             {
-                Form1 the_form = Application.OpenForms.OfType<Form1>().FirstOrDefault();
+                Form1 the_form = Application.OpenForms.OfType<Form1>().LastOrDefault();
                 if (the_form == null) { return; }
                 the_timer.Stop();
                 the_lists = new[] { "cb_wallet_projects", "cb_poco_projects" }.Select(n => ctl<ComboBox>(the_form, n).Items.Cast<string>().ToArray()).ToArray();
@@ -35,7 +35,7 @@ namespace wallet_tests
             string app_path = new_app_path();
             string config_file = Path.Combine(app_path, "config_project.txt");
             File.Delete(config_file);
-            string default_projects = Program.my_projects;
+            Program.my_projects = default_projects;
 
             string[][] the_lists = run_main();
             Assert.Equal(default_projects, File.ReadAllText(config_file));
