@@ -9,11 +9,6 @@ namespace wallet_tests
 {
     public class node_data_tests
     {
-        static string text(Form1 the_form, string the_name)
-        {
-            return ctl<TextBox>(the_form, the_name).Text;
-        }
-
         static string poco_browse(Form1 the_form, string the_source)
         {
             ctl<RadioButton>(the_form, "rb_poco_" + the_source).Checked = true;

@@ -10,11 +10,6 @@ namespace wallet_tests
 {
     public class order_tests
     {
-        static string text(Form1 the_form, string the_name)
-        {
-            return ctl<TextBox>(the_form, the_name).Text;
-        }
-
         [Fact]
         public void torch_browse_fills_the_flash_back_and_continue_takes_the_own_job_path()
         {

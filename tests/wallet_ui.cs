@@ -54,9 +54,14 @@ namespace wallet_tests
             return (T)the_form.Controls.Find(the_name, true)[0];
         }
 
+        public static string text(Form the_form, string the_name)
+        {
+            return ctl<TextBox>(the_form, the_name).Text;
+        }
+
         public static string monitor(Form the_form)
         {
-            return ctl<TextBox>(the_form, "txt_monitor").Text;
+            return text(the_form, "txt_monitor");
         }
 
         // Selects the tab page that holds the control, as a user would, then clicks it.
