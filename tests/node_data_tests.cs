@@ -34,7 +34,7 @@ namespace wallet_tests
 
             the_projects.SelectedItem = "azim_test";
             Assert.Contains(resident_address + " ", poco_browse(the_form, "mempool_resident"));
-            Assert.Contains("project: azim_test" + Environment.NewLine + "stem: azim_coin", monitor(the_form));
+            Assert.Contains("[ project selection ]" + Environment.NewLine + "project: azim_test" + Environment.NewLine, monitor(the_form));
             Assert.Contains(the_miner, poco_browse(the_form, "mempool_miners"));
             Assert.Contains(the_order + " 0.01 0.001", poco_browse(the_form, "mempool_treasury"));
             Assert.DoesNotContain(the_miner, poco_browse(the_form, "mempool_unused"));
