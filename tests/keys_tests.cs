@@ -49,7 +49,8 @@ namespace wallet_tests
         public void key_pieces_and_or_xor_not_and_rotations_change_the_private_key()
         {
             Form1 the_form = open_form();
-            make_keys_without_continue(the_form);
+            click(the_form, "btn_wallet_need");
+            click(the_form, "btn_keys_generate");
             uint[] before = new uint[9];
             for (int i = 1; i <= 8; i++) { before[i] = piece(the_form, i); }
 
@@ -94,12 +95,6 @@ namespace wallet_tests
             click(the_form, "btn_keys_validate");
             Assert.Contains("Keys QC: Passed..", monitor(the_form));
             the_form.Close();
-        }
-
-        static void make_keys_without_continue(Form1 the_form)
-        {
-            click(the_form, "btn_wallet_need");
-            click(the_form, "btn_keys_generate");
         }
 
         [Fact]
