@@ -12,7 +12,7 @@ hub_next=$!
 trap 'kill $hub $hub_next 2> /dev/null || true' EXIT
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 set +e
-MONO_IOMAP=all timeout 1800 xvfb-run -a mono "$runner" tests/bin/Debug/net48/wallet_tests.dll -verbose | tee /tmp/wallet_tests.log
+MONO_IOMAP=all MONO_THREADS_SUSPEND=hybrid timeout 1800 xvfb-run -a mono "$runner" tests/bin/Debug/net48/wallet_tests.dll -verbose | tee /tmp/wallet_tests.log
 status=${PIPESTATUS[0]}
 set -e
 # The plain closing line: N passed, N failed.

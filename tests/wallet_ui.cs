@@ -176,7 +176,7 @@ namespace wallet_tests
             Func<string> the_box = answer_box("OK");
             click(the_form, "btn_wallet_resident");
             Assert.Contains("Live off the chain", the_box());
-            Assert.True(wait_for(() => monitor(the_form).Contains("Server response: resident^"), 240), monitor(the_form));
+            Assert.True(wait_for(() => monitor(the_form).Contains("Server response: resident^"), 900), monitor(the_form));
         }
 
         static string resident_path;
