@@ -58,7 +58,8 @@ namespace wallet_tests
             click(the_form, "btn_trust_browse");
             Assert.Contains("signee wallet-pubkey: related..", monitor(the_form));
             Assert.Contains("signee balance: ", monitor(the_form));
-            Assert.Equal(Program.form_pubkey____b58, Program.old_txt_trust_pubkey);
+            string resident_pubkey = Program.form_pubkey____b58;
+            Assert.Equal(resident_pubkey, Program.old_txt_trust_pubkey);
             Assert.Equal("Hello World!", text(the_form, "txt_trust_msg"));
             string md5_and_sha = HASH_CLASS.HASH_MD5("Hello World!") + "~" + HASH_CLASS.HASH_SHA256("Hello World!");
             Assert.Equal(HASH_CLASS.HASH_SHA256(md5_and_sha), text(the_form, "txt_trust_mds256"));
@@ -97,15 +98,32 @@ namespace wallet_tests
             the_form.Close();
 
             // Another wallet reads the parcel back and verifies it; its own address is not resident.
+            // The parcel's lookup asks the first project of its stem, which this wallet's folder
+            // lists as the hub stand-in, before the unreachable one.
             the_form = new_wallet("rb_sign_c", "azim_test");
+            the_form.Close();
+            File.WriteAllText(Path.Combine(Program.my_app_path, "config_project.txt"), "azim_test*azim_coin*" + hub_url + "*azim_coin*azim_coin*http://127.0.0.1:1/hub_api/actions.asp");
+            the_form = open_form(Program.my_app_path);
+            click(the_form, "btn_wallet_have");
+            load_wallet(the_form, "alice", "s3cret", "azim_test");
             ctl<TextBox>(the_form, "txt_signee_wallet").Text = the_parcel;
             click(the_form, "btn_trust_browse");
+            Assert.Contains("signee wallet-pubkey: related..", monitor(the_form));
+            Assert.Contains("signee public-key: " + Environment.NewLine + resident_pubkey + Environment.NewLine, monitor(the_form));
             Assert.Equal(resident_address, text(the_form, "txt_signee_wallet"));
             Assert.Equal("Hello World!", text(the_form, "txt_trust_msg"));
             Assert.False(ctl<Button>(the_form, "btn_trust_sign").Enabled);
             click(the_form, "btn_trust_verify");
             Assert.Equal("Verified..", ctl<Label>(the_form, "lbl_trust_verify").Text);
             Assert.False(ctl<Button>(the_form, "btn_trust_parcel").Enabled);
+
+            // The same parcel with its message changed does not verify.
+            click(the_form, "btn_trust_new");
+            ctl<TextBox>(the_form, "txt_signee_wallet").Text = the_parcel.Replace("^message^Hello World!^", "^message^Hello World?^");
+            click(the_form, "btn_trust_browse");
+            Assert.Equal("Hello World?", text(the_form, "txt_trust_msg"));
+            click(the_form, "btn_trust_verify");
+            Assert.Equal("Mismatch!", ctl<Label>(the_form, "lbl_trust_verify").Text);
 
             click(the_form, "btn_trust_new");
             click(the_form, "btn_trust_me");
