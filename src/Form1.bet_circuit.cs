@@ -222,9 +222,7 @@ namespace net_prirerel_azim_wallet
 				try {
 					string light_file = opf.FileName;
 
-					// File.OpenRead opens a stream that is never disposed, so the file stays open
-					// until the stream is finalized.
-					string file_size__file = File.OpenRead(light_file).Length.ToString();
+					string file_size__file = new FileInfo(light_file).Length.ToString();
 
 					string mds256__file = hash_mds256(light_file, true, false);
 
@@ -247,6 +245,26 @@ namespace net_prirerel_azim_wallet
 			if (txt_trust_msg.Text == string.Empty) {
 				txt_monitor.AppendText(Environment.NewLine + "no message to sign!");
 				return;
+			}
+
+			ui_monitor(2, "[ Sign Data ]");
+			if (chk_trust_file.Checked) {
+				string file_name_x = txt_trust_msg.Text;
+				string file_size_x = new FileInfo(file_name_x).Length.ToString();
+				ui_monitor(1, "file name: " + file_name_x);
+				ui_monitor(1, "file size: " + file_size_x + " B");
+				string mds256_msg = hash_mds256(file_name_x, true, true);
+				txt_trust_msg.Text = file_name_x;
+				lbl_trust_len.Text = "size: " + file_size_x + " B";
+				txt_trust_mds256.Text = mds256_msg;
+			} else {
+				string message_x = txt_trust_msg.Text;
+				string message_size = message_x.Length.ToString();
+				ui_monitor(1, "message: " + message_x);
+				ui_monitor(1, "message size: " + message_size + " B");
+				string mds256_msg = hash_mds256(message_x, false, true);
+				lbl_trust_len.Text = "size: " + message_size + " B";
+				txt_trust_mds256.Text = mds256_msg;
 			}
 
 			// in memory wallet-data..
@@ -279,25 +297,6 @@ namespace net_prirerel_azim_wallet
 				sign_message = ECC_CLASS.sign_data_b58param_b64ret(mds_256_msg, local_prvkey____b58, my_pub_x5_b58, "nistp256");
 			}
 
-			ui_monitor(2, "[ Sign Data ]");
-			if (chk_trust_file.Checked) {
-				string file_name_x = txt_trust_msg.Text;
-				string file_size_x = File.OpenRead(file_name_x).Length.ToString();
-				ui_monitor(1, "file name: " + file_name_x);
-				ui_monitor(1, "file size: " + file_size_x + " B");
-				string mds256_msg = hash_mds256(file_name_x, true, true);
-				txt_trust_msg.Text = file_name_x;
-				lbl_trust_len.Text = "size: " + file_size_x + " B";
-				txt_trust_mds256.Text = mds256_msg;
-			} else {
-				string message_x = txt_trust_msg.Text;
-				string message_size = message_x.Length.ToString();
-				ui_monitor(1, "message: " + message_x);
-				ui_monitor(1, "message size: " + message_size + " B");
-				string mds256_msg = hash_mds256(message_x, false, true);
-				lbl_trust_len.Text = "size: " + message_size + " B";
-				txt_trust_mds256.Text = mds256_msg;
-			}
 			ui_monitor(1, "the_sign: " + System.Environment.NewLine + sign_message);
 
 			myLog.log_it("message / file: " + txt_trust_msg.Text, Program.my_sign_session);
@@ -713,13 +712,13 @@ namespace net_prirerel_azim_wallet
 				// The withhold price scales with the chain fee: ringer costs 1000 times the fee,
 				// miner 100 times and cheque 10 times. Example: a fee of 0.01 gives 10, 1 and 0.1.
 				// Trust is a fixed 10.
-				txt_sign_amount.Text = (1000 * Convert.ToDouble(txt_fee.Text, CultureInfo.InvariantCulture.NumberFormat)).ToString();
+				txt_sign_amount.Text = (1000 * Convert.ToDouble(txt_fee.Text, CultureInfo.InvariantCulture.NumberFormat)).ToString(CultureInfo.InvariantCulture);
 			} else if (rb_script_miner.Checked) {
 				txt_script_code.Text = "nft withhold $miner;";
-				txt_sign_amount.Text = (100 * Convert.ToDouble(txt_fee.Text, CultureInfo.InvariantCulture.NumberFormat)).ToString();
+				txt_sign_amount.Text = (100 * Convert.ToDouble(txt_fee.Text, CultureInfo.InvariantCulture.NumberFormat)).ToString(CultureInfo.InvariantCulture);
 			} else if (rb_script_cheque.Checked) {
 				txt_script_code.Text = "nft withhold $cheque;";
-				txt_sign_amount.Text = (10 * Convert.ToDouble(txt_fee.Text, CultureInfo.InvariantCulture.NumberFormat)).ToString();
+				txt_sign_amount.Text = (10 * Convert.ToDouble(txt_fee.Text, CultureInfo.InvariantCulture.NumberFormat)).ToString(CultureInfo.InvariantCulture);
 			} else if (rb_script_trust.Checked) {
 				txt_script_code.Text = "nft withhold $trust;";
 				txt_sign_amount.Text = (10).ToString();

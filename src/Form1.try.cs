@@ -228,7 +228,7 @@ namespace net_prirerel_azim_wallet
             {
                 cut_the_strings_3 = translator_3_bit_move.Substring(0, 32);
                 translator_4_hex_ui = Convert.ToString(Convert.ToInt32(cut_the_strings_3, num_bin_base), num_str_hex_base).ToUpper();
-                translator_4_hex_ui = str_padding(translator_4_hex_ui, "0", loop_txt_key_value_ori_len);
+                translator_4_hex_ui = str_padding(translator_4_hex_ui, "0", ((TextBox)this.Controls.Find("txt_keys_d_" + loop_arr_all_array[cut_txt_loop_ctr], true)[0]).Text.Length);
                 //-------------------------------------------------------
                 if (chk_keys_hide_process.Checked == false)
                 {

@@ -80,9 +80,7 @@ namespace net_prirerel_azim_wallet
             }
             else
             {
-                // Only CRLF pairs are stripped, so a file saved with bare LF keeps its newlines in
-                // the project string.
-                project_config_line = File.ReadAllText(Program.my_app_path + "\\" + "config_project.txt").Replace("\r\n", "");
+                project_config_line = File.ReadAllText(Program.my_app_path + "\\" + "config_project.txt").Replace("\r\n", "").Replace("\n", "");
                 Program.my_projects = project_config_line;
             }
 

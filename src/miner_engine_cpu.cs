@@ -47,10 +47,16 @@ namespace net_prirerel_azim_wallet
                 {
                     // Record the miner found
                     local____index____loop_0 = -1;
-                    // Progress and found are set by two separate writes with no lock, so a reader
-                    // may see one without the other.
-                    Program.form_mining_job_progress = local__worker_id;
-                    Program.form_mining_job_found = local___string;
+                    // Only the first worker to find records it, and found is set before progress,
+                    // so a reader that sees progress also sees that worker's found.
+                    lock (Program.form_mining_job_nonce)
+                    {
+                        if (Program.form_mining_job_progress == -1)
+                        {
+                            Program.form_mining_job_found = local___string;
+                            Program.form_mining_job_progress = local__worker_id;
+                        }
+                    }
                 }
                 else
                 {

@@ -91,8 +91,11 @@ namespace wallet_tests
             the_dialog();
             Assert.Equal(the_file, text(the_form, "txt_trust_msg"));
             Assert.Equal("size: 6 B", ctl<Label>(the_form, "lbl_trust_len").Text);
+            // The file as it is when signed is what gets signed.
+            File.WriteAllText(the_file, "a new note");
             click(the_form, "btn_trust_sign");
-            Assert.Equal(HASH_CLASS.HASH_SHA256(HASH_CLASS.HASH_MD5("a note") + "~" + HASH_CLASS.HASH_SHA256("a note")), text(the_form, "txt_trust_mds256"));
+            Assert.Equal("size: 10 B", ctl<Label>(the_form, "lbl_trust_len").Text);
+            Assert.Equal(HASH_CLASS.HASH_SHA256(HASH_CLASS.HASH_MD5("a new note") + "~" + HASH_CLASS.HASH_SHA256("a new note")), text(the_form, "txt_trust_mds256"));
             click(the_form, "btn_trust_verify");
             Assert.Equal("Verified..", ctl<Label>(the_form, "lbl_trust_verify").Text);
             the_form.Close();

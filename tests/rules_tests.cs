@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Drawing;
 using System.Windows.Forms;
 using net_prirerel_azim_wallet;
@@ -87,11 +88,23 @@ namespace wallet_tests
             Form1 the_form = open_form();
             set_text(the_form, "txt_fee", "0.02");
             set_text(the_form, "txt_fee_system", "0");
-            set_text(the_form, "txt_torch_balance", "100");
+            set_text(the_form, "txt_torch_balance", "1");
             ctl<RadioButton>(the_form, "rb_script_ringer").Checked = true;
             Assert.Equal("20", ctl<TextBox>(the_form, "txt_sign_amount").Text);
-            ctl<RadioButton>(the_form, "rb_script_cheque").Checked = true;
+            Assert.Equal(Color.Red, ctl<Label>(the_form, "lbl_sign_amount_final").ForeColor);
+            // A system whose decimal mark is a comma still prices and checks 0.2.
+            CultureInfo the_culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                ctl<RadioButton>(the_form, "rb_script_cheque").Checked = true;
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = the_culture;
+            }
             Assert.Equal("0.2", ctl<TextBox>(the_form, "txt_sign_amount").Text);
+            Assert.Equal(Color.Green, ctl<Label>(the_form, "lbl_sign_amount_final").ForeColor);
 
             ComboBox the_nfts = ctl<ComboBox>(the_form, "cb_script_nfts");
             the_nfts.Items.Add("no_record");
