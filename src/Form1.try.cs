@@ -192,7 +192,6 @@ namespace net_prirerel_azim_wallet
             {
                 loop_txt_key_name = loop_arr_all_array[loop_ctr];
                 loop_txt_key_value_ori = ((TextBox)this.Controls.Find("txt_keys_d_" + loop_txt_key_name, true)[0]).Text;
-                loop_txt_key_value_ori_len = loop_txt_key_value_ori.Length;
                 loop_txt_str_hex_group_4_bin = Convert.ToString(Convert.ToInt32(loop_txt_key_value_ori, num_str_hex_base), num_bin_base);
                 loop_txt_len_sync_2 = loop_txt_str_hex_group_4_bin.Length;
                 if (loop_txt_len_sync_2 < 32)
@@ -228,14 +227,16 @@ namespace net_prirerel_azim_wallet
             {
                 cut_the_strings_3 = translator_3_bit_move.Substring(0, 32);
                 translator_4_hex_ui = Convert.ToString(Convert.ToInt32(cut_the_strings_3, num_bin_base), num_str_hex_base).ToUpper();
-                translator_4_hex_ui = str_padding(translator_4_hex_ui, "0", ((TextBox)this.Controls.Find("txt_keys_d_" + loop_arr_all_array[cut_txt_loop_ctr], true)[0]).Text.Length);
+                loop_txt_key_name = loop_arr_all_array[cut_txt_loop_ctr];
+                text_box_target = (TextBox)this.Controls.Find("txt_keys_d_" + loop_txt_key_name, true)[0];
+                loop_txt_key_value_ori_len = text_box_target.Text.Length;
+                translator_4_hex_ui = str_padding(translator_4_hex_ui, "0", loop_txt_key_value_ori_len);
                 //-------------------------------------------------------
                 if (chk_keys_hide_process.Checked == false)
                 {
                     ui_monitor(1, "number (" + translator_4_hex_ui + "), from (" + num_bin_base.ToString() + ") to (" + num_str_hex_base.ToString() + "): " + cut_the_strings_3);
                 }
-                loop_txt_key_name = loop_arr_all_array[cut_txt_loop_ctr];
-                ((TextBox)this.Controls.Find("txt_keys_d_" + loop_txt_key_name, true)[0]).Text = translator_4_hex_ui;
+                text_box_target.Text = translator_4_hex_ui;
                 if (translator_3_bit_move.Length >= 32)
                 {
                     translator_3_bit_move = translator_3_bit_move.Substring(32);
